@@ -9,7 +9,7 @@ namespace AutoPlus.Properties {
         
         public static Settings Default {
             get {
-                return null;
+                return defaultInstance;
             }
         }
     }

@@ -1,0 +1,9 @@
+namespace AutoPlus.Model
+{
+    /// <summary>
+    /// The script action of a mouse step, kept in MouseAutoData.ScriptAction.
+    /// </summary>
+    public class ScriptTextItem
+    {
+    }
+}
