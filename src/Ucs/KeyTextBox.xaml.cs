@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Controls;
 using System.Windows.Input;
 
@@ -18,6 +19,9 @@ namespace AutoPlus.Ucs
 
         public KeyTextBox()
         {
+            PreviewKeyDown += KeyTextBox_PreviewKeyDown;
+            PreviewTextInput += KeyTextBox_PreviewTextInput;
+            SelectionChanged += KeyTextBox_SelectionChanged;
         }
 
         /// <summary>
@@ -35,28 +39,44 @@ namespace AutoPlus.Ucs
 
         private void KeyTextBox_SelectionChanged(object sender, System.Windows.RoutedEventArgs e)
         {
+            CaretIndex = Text.Length;
         }
 
+        /// <summary>
+        /// Takes every key before the TextBox does, so nothing is typed and focus does not move.
+        /// </summary>
         private void KeyTextBox_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
+            SetKey(e);
+            e.Handled = true;
         }
        
 
         private void SetSystemControl(ModifierKeys modifierKeys)
         {
+            _isCtrl = (modifierKeys & ModifierKeys.Control) != 0;
+            _isShift = (modifierKeys & ModifierKeys.Shift) != 0;
+            _isAlt = (modifierKeys & ModifierKeys.Alt) != 0;
         }
 
         private bool IsSystemControl(Key key)
         {
-            return true;
+            return key == Key.LeftCtrl || key == Key.RightCtrl || key == Key.LeftShift || key == Key.RightShift
+                || key == Key.LeftAlt || key == Key.RightAlt;
         }
 
         private void KeyTextBox_PreviewTextInput(object sender, TextCompositionEventArgs e)
         {
+            e.Handled = true;
         }
 
         private void SetKey(KeyEventArgs e)
         {
+            // An Alt combination comes as Key.System, with the real key in SystemKey.
+            Key key = e.Key == Key.System ? e.SystemKey : e.Key;
+            SetSystemControl(CanSystemKey ? Keyboard.Modifiers : ModifierKeys.None);
+            _curKey = IsSystemControl(key) ? Key.None : key;
+            ShowKey();
         }
 
         /// <summary>
@@ -65,15 +85,46 @@ namespace AutoPlus.Ucs
         /// </summary>
         public void SetKey(Key key, bool isCtrl, bool isShfit, bool isAlt)
         {
+            _curKey = key;
+            _isCtrl = isCtrl;
+            _isShift = isShfit;
+            _isAlt = isAlt;
+            ShowKey();
         }
 
         public void ClearVKey()
         {
+            SetKey(Key.None, false, false, false);
         }
 
         public Key GetVKey()
         {
-            return Key.None;
+            return _curKey;
+        }
+
+        /// <summary>
+        /// Shows the hotkey, modifiers first, as in "Ctrl + Alt + F5".
+        /// </summary>
+        private void ShowKey()
+        {
+            List<string> parts = new List<string>();
+            if (_isCtrl)
+            {
+                parts.Add("Ctrl");
+            }
+            if (_isShift)
+            {
+                parts.Add("Shift");
+            }
+            if (_isAlt)
+            {
+                parts.Add("Alt");
+            }
+            if (_curKey != Key.None)
+            {
+                parts.Add(_curKey.ToString());
+            }
+            Text = string.Join(" + ", parts);
         }
 
         /// <summary>
