@@ -83,11 +83,11 @@ namespace AutoPlus.Ucs
         /// The modifier flags are passed separately from the key, so a key and its modifiers can be
         /// set together from saved data.
         /// </summary>
-        public void SetKey(Key key, bool isCtrl, bool isShfit, bool isAlt)
+        public void SetKey(Key key, bool isCtrl, bool isShift, bool isAlt)
         {
             _curKey = key;
             _isCtrl = isCtrl;
-            _isShift = isShfit;
+            _isShift = isShift;
             _isAlt = isAlt;
             ShowKey();
         }
